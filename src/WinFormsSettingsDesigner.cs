@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 using EnvDTE;
 
 using Microsoft.VisualStudio.Shell;
-using Microsoft.VisualStudio.Shell.Design;
+using DevExpress.Utils.VSIVsExtensibility;
 using Microsoft.VisualStudio.Shell.Interop;
 
 using DevExpress.LookAndFeel.DesignService;

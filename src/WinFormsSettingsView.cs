@@ -69,8 +69,9 @@ namespace DevExpress.Utils.Design {
             teTouchScaleFactor.BindProperty("EditValue", "TouchScaleFactor", Controller, DataSourceUpdateMode.OnPropertyChanged, null, null);
             // Bound to the checkbox rather than the controller, so the scale editor and its label
             // enable as soon as the box is toggled.
-            teTouchScaleFactor.BindProperty("Enabled", "Checked", ceUseTouchUI, DataSourceUpdateMode.OnPropertyChanged, null, null);
-            labelTouchScaleFactor.BindProperty("Enabled", "Checked", ceUseTouchUI, DataSourceUpdateMode.OnPropertyChanged, null, null);
+            // One-way: a disabled page would otherwise write false back into the checkbox.
+            teTouchScaleFactor.BindProperty("Enabled", "Checked", ceUseTouchUI, DataSourceUpdateMode.Never, null, null);
+            labelTouchScaleFactor.BindProperty("Enabled", "Checked", ceUseTouchUI, DataSourceUpdateMode.Never, null, null);
 
             btnApply.BindProperty("Enabled", "HasChanges", Controller, DataSourceUpdateMode.OnPropertyChanged, null, null);
             ceRegisterUserSkins.BindProperty("Checked", "RegisterUserSkins", Controller, DataSourceUpdateMode.OnPropertyChanged, null, null);
