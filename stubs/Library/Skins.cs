@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 
 namespace DevExpress.Skins {
     public class SkinManager {
@@ -13,16 +12,16 @@ namespace DevExpress.Skins {
             var m = new SkinManager();
             m.Add("Caramel Classic");
             m.Add("Lilac Raster");
-            m.Add("Basic Vector", ("Sunset Glow", Color.OrangeRed), ("Blue Dawn", Color.SteelBlue), ("Green Meadow", Color.SeaGreen));
-            m.Add("Bezel Vector", ("Ocean", Color.Teal), ("Forest", Color.DarkOliveGreen));
+            m.Add("Basic Vector", "Sunset Glow", "Blue Dawn", "Green Meadow");
+            m.Add("Bezel Vector", "Ocean", "Forest");
             m.Add("IDE Light Design");
             return m;
         }
 
-        void Add(string name, params (string, Color)[] palettes) {
+        void Add(string name, params string[] palettes) {
             var skin = new Skin();
             foreach(var p in palettes)
-                skin.CustomSvgPalettes.Add(new SvgPaletteKey(p.Item1), new SvgPalette(p.Item2));
+                skin.CustomSvgPalettes.Add(new SvgPaletteKey(p), new SvgPalette());
             Skins.Add(new SkinContainer(name, skin));
         }
     }
@@ -55,8 +54,5 @@ namespace DevExpress.Skins {
         public override int GetHashCode() => Name.GetHashCode();
     }
 
-    public class SvgPalette {
-        public SvgPalette(Color accent) { Accent = accent; }
-        public Color Accent { get; }
-    }
+    public class SvgPalette { }
 }
