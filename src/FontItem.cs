@@ -19,7 +19,7 @@ namespace DevExpress.Utils.Design {
 			return item != null && object.Equals(Font, item.Font);
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return Font == null ? 0 : Font.GetHashCode();
 		}
 		/// <summary>
 		/// Formats as name~size with an invariant-culture size, e.g. "Tahoma~8.25".

@@ -19,7 +19,7 @@ namespace DevExpress.Utils.Design {
 			return object.Equals(Name, item.Name);
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return Name.GetHashCode();
 		}
 		public override string ToString() {
 			return Name;

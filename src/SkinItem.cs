@@ -47,7 +47,7 @@ namespace DevExpress.Utils.Design {
 			return item != null && object.ReferenceEquals(item.skin, skin);
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return skin.GetHashCode();
 		}
 		public override string ToString() {
 			return Name;

@@ -61,17 +61,14 @@ namespace DevExpress.Utils.Design {
 		}
 		/// <summary>
 		/// The app config must already exist, e.g. after BuildDefaultConfiguration. The whole
-		/// document text goes to UpdateText, and exceptions from it do not reach the caller.
+		/// document text goes to UpdateText, and exceptions from it reach the caller.
 		/// </summary>
 		void IWinFormsConfigurationOwner.SaveConfiguration(IDevExpressAppConfigDocument document) {
 			CheckProject();
 			ProjectItem item = DTEUtils.FindAppConfig(Project);
 			if(item == null)
 				throw new Exception();
-			try {
-				DTEUtils.UpdateText(item, document.ToString());
-			}
-			catch { }
+			DTEUtils.UpdateText(item, document.ToString());
 		}
 		#endregion
 		Project Project { get { return projectLazy.Value; } }

@@ -42,6 +42,11 @@ namespace Tests {
                 Assert.Equal(new DpiAwarenessMode(DpiAwarenessKind.PerMonitorAware), settings.DpiAwarenessMode);
                 Assert.Equal(controller.Font, settings.Font);
                 Assert.Equal("Skin/Bezel Vector", Entry(folder, "DefaultAppSkin"));
+
+                controller.UseDirectX = true;
+                using(new FileStream(folder.AppConfigPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Assert.Throws<IOException>(() => apply.PerformClick());
+                Assert.True(apply.Enabled);
             }
         }
         [Fact]

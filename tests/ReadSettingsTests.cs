@@ -28,6 +28,9 @@ namespace Tests {
                 Assert.False(controller.HasChanges);
                 Assert.DoesNotContain(controller.Skins, x => x.Name.EndsWith(" Design"));
                 Assert.Equal(4, controller.DpiAwarenessModeList.Count);
+                WinFormsProjectSettings again = folder.Read();
+                object[] shown = { controller.Skin, controller.Palette, controller.Font };
+                Assert.Equal(shown, shown.Concat(new object[] { again.Skin, again.Palette, again.Font }).Distinct());
 
                 Assert.Equal(controller.Skin, folder.Editor<LookUpEdit>("cbSkin").EditValue);
                 Assert.Equal(controller.Palette, folder.Editor<LookUpEdit>("cbPalette").EditValue);

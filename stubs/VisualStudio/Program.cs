@@ -12,6 +12,8 @@ static class Program {
         if(!Directory.Exists(folder)) { Console.Error.WriteLine("usage: VisualStudio.exe [project folder]"); return 1; }
         Application.EnableVisualStyles();
         var ide = new Ide(folder);
+        // As the IDE does, an exception from a window's handler is reported and the IDE goes on.
+        Application.ThreadException += (s, e) => MessageBox.Show(ide.MainForm, e.Exception.Message, ide.MainForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         ide.OpenDesigner(ide.Project, typeof(DevExpress.XtraEditors.XtraUserControl));
         DevExpress.Utils.Design.WinFormsSettingsDesigner.Show(ide.Project);
         Application.Run(ide.MainForm);
