@@ -7,7 +7,7 @@ namespace DevExpress.Utils.Design {
 			/// <summary>
 			/// The events object is kept: the IDE raises its events only while it is referenced.
 			/// </summary>
-			void SubscriveDTEEvents() {
+			void SubscribeDTEEvents() {
 				solutionEvents = dte.Events.SolutionEvents;
 				solutionEvents.ProjectRemoved += OnProjectRemoved;
 				solutionEvents.BeforeClosing += OnSolutionClosing;
@@ -15,7 +15,7 @@ namespace DevExpress.Utils.Design {
 			/// <summary>
 			/// Runs on every close path; only the first call has handlers to remove.
 			/// </summary>
-			void UnsubscriveDTEEvents() {
+			void UnsubscribeDTEEvents() {
 				if(solutionEvents == null) return;
 				solutionEvents.ProjectRemoved -= OnProjectRemoved;
 				solutionEvents.BeforeClosing -= OnSolutionClosing;

@@ -48,7 +48,7 @@ namespace DevExpress.Utils.Design {
 				Initialize();
 			}
 			void Initialize() {
-				SubscriveDTEEvents();
+				SubscribeDTEEvents();
 			}
 			/// <summary>
 			/// Only removing the project this window was opened for closes it. The projects are
@@ -68,7 +68,7 @@ namespace DevExpress.Utils.Design {
 			#region IDisposable Members
 
 			public void Dispose() {
-				UnsubscriveDTEEvents();
+				UnsubscribeDTEEvents();
 				dte = null;
 				project = null;
 			}
