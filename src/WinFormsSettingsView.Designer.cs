@@ -23,7 +23,7 @@ namespace DevExpress.Utils.Design {
             this.feFont = new DevExpress.Utils.Design.BindableFontEdit();
             this.btnChooseFont = new DevExpress.XtraEditors.SimpleButton();
             this.btnApply = new DevExpress.XtraEditors.SimpleButton();
-            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelApplySeparator = new DevExpress.XtraEditors.LabelControl();
             this.cbFontBehavior = new DevExpress.Utils.Design.BindableLookUpEdit();
             this.cbDpiAwareness = new DevExpress.Utils.Design.BindableLookUpEdit();
             this.labelDpiAwarenessOptions = new DevExpress.XtraEditors.LabelControl();
@@ -72,7 +72,7 @@ namespace DevExpress.Utils.Design {
             this.layoutPanel.Controls.Add(this.feFont, 3, 7);
             this.layoutPanel.Controls.Add(this.btnChooseFont, 4, 7);
             this.layoutPanel.Controls.Add(this.btnApply, 3, 20);
-            this.layoutPanel.Controls.Add(this.labelControl1, 0, 19);
+            this.layoutPanel.Controls.Add(this.labelApplySeparator, 0, 19);
             this.layoutPanel.Controls.Add(this.cbFontBehavior, 3, 8);
             this.layoutPanel.Controls.Add(this.cbDpiAwareness, 3, 14);
             this.layoutPanel.Controls.Add(this.labelDpiAwarenessOptions, 0, 12);
@@ -225,15 +225,15 @@ namespace DevExpress.Utils.Design {
             this.btnApply.Text = "Apply";
             this.btnApply.Click += new System.EventHandler(this.OnApplyClick);
             // 
-            // labelControl1
+            // labelApplySeparator
             // 
-            this.layoutPanel.SetColumnSpan(this.labelControl1, 6);
-            this.labelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.labelControl1.LineVisible = true;
-            this.labelControl1.Location = new System.Drawing.Point(3, 432);
-            this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(524, 29);
-            this.labelControl1.TabIndex = 21;
+            this.layoutPanel.SetColumnSpan(this.labelApplySeparator, 6);
+            this.labelApplySeparator.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelApplySeparator.LineVisible = true;
+            this.labelApplySeparator.Location = new System.Drawing.Point(3, 432);
+            this.labelApplySeparator.Name = "labelApplySeparator";
+            this.labelApplySeparator.Size = new System.Drawing.Size(524, 29);
+            this.labelApplySeparator.TabIndex = 21;
             // 
             // cbFontBehavior
             // 
@@ -423,7 +423,7 @@ namespace DevExpress.Utils.Design {
         private DevExpress.XtraEditors.SimpleButton btnChooseFont;
         private DevExpress.XtraEditors.XtraScrollableControl scrollableControl;
         private DevExpress.XtraEditors.SimpleButton btnApply;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl labelApplySeparator;
         private XtraEditors.CheckEdit ceUseTouchUI;
         private XtraEditors.TextEdit teTouchScaleFactor;
         private XtraEditors.LabelControl labelTouchScaleFactor;
